@@ -1,0 +1,1 @@
+<%@ Application Inherits="FiveSessionWebMvcApp.MvcApplication" Language="C#" %>
