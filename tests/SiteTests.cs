@@ -1,16 +1,14 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Common;
 using System.Net.Http;
+using System.Text;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace FiveSessionWebMvcApp.Tests
 {
-    /// <summary>
-    /// The site that test.sh serves (SITE_URL) and its database (SITE_DB), which the tests fill themselves.
-    /// </summary>
+    // The site that test.sh serves (SITE_URL) and its database (SITE_DB), which the tests fill themselves.
     public static class Site
     {
         public static HttpClient NewClient()
@@ -25,19 +23,12 @@ namespace FiveSessionWebMvcApp.Tests
             return response.Content.ReadAsStringAsync().Result;
         }
 
-        public static HttpResponseMessage Post(HttpClient client, string path, params string[] fields)
+        public static HttpResponseMessage Post(HttpClient client, string path, string form)
         {
-            List<KeyValuePair<string, string>> form = new List<KeyValuePair<string, string>>();
-            for (int i = 0; i < fields.Length; i += 2)
-            {
-                form.Add(new KeyValuePair<string, string>(fields[i], fields[i + 1]));
-            }
-            return client.PostAsync(path, new FormUrlEncodedContent(form)).Result;
+            return client.PostAsync(path, new StringContent(form, Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
         }
 
-        /// <summary>
-        /// Runs SQL with the values as @p0, @p1, ... and returns the first column of the first row.
-        /// </summary>
+        // Runs SQL with the values as @p0, @p1, ... and returns the first column of the first row.
         public static object Sql(string text, params object[] values)
         {
             using (DbConnection connection = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
@@ -73,6 +64,106 @@ namespace FiveSessionWebMvcApp.Tests
             Assert.Contains("Shown feature", page);
             Assert.DoesNotContain("Hidden slider", page);
             Assert.DoesNotContain("Hidden feature", page);
+        }
+    }
+
+    public class PublicPagesTests
+    {
+        private static long Insert(string table, string name)
+        {
+            return (long)Site.Sql("INSERT INTO " + table + " (Name, IsActive) VALUES (@p0, 1); SELECT last_insert_rowid()", name);
+        }
+
+        private static long AddBlog(string title, long categoryId, bool active)
+        {
+            long id = (long)Site.Sql("INSERT INTO Blogs (CategoryId, Title, Author, UserId) VALUES (@p0, @p1, 'Author', 1); SELECT last_insert_rowid()", categoryId, title);
+            Site.Sql("INSERT INTO BlogDetails (BlogId, Description, IsActive) VALUES (@p0, @p1, @p2)", id, "Text of " + title, active);
+            return id;
+        }
+
+        private static long AddPortfolio(string name, long categoryId, bool active)
+        {
+            long id = (long)Site.Sql("INSERT INTO Portfolios (PortfolioCategoryId, Name, ImageURL) VALUES (@p0, @p1, '/portfolio.png'); SELECT last_insert_rowid()", categoryId, name);
+            Site.Sql("INSERT INTO PortfolioDetails (PortfolioId, SubTitle, Client, IsActive) VALUES (@p0, @p1, 'Client name', @p2)", id, "Subtitle of " + name, active);
+            return id;
+        }
+
+        [Fact]
+        public void PortfolioAndBlogListOnlyWhatIsActive()
+        {
+            long portfolioCategory = Insert("PortfolioCategories", "Portfolio group");
+            Site.Sql("INSERT INTO PortfolioCategories (Name, IsActive) VALUES ('Hidden portfolio group', 0)");
+            AddPortfolio("Listed portfolio", portfolioCategory, true);
+            AddPortfolio("Hidden portfolio", portfolioCategory, false);
+            string portfolios = Site.Get("/Home/Portfolio");
+            Assert.Contains("Portfolio group", portfolios);
+            Assert.Contains("Listed portfolio", portfolios);
+            Assert.DoesNotContain("Hidden portfolio", portfolios);
+
+            long category = Insert("Categories", "Blog group");
+            Site.Sql("INSERT INTO Categories (Name, IsActive) VALUES ('Hidden blog group', 0)");
+            AddBlog("Listed blog", category, true);
+            AddBlog("Hidden blog", category, false);
+            string blogs = Site.Get("/Home/Blog");
+            Assert.Contains("Blog group", blogs);
+            Assert.Contains("Listed blog", blogs);
+            Assert.DoesNotContain("Hidden blog", blogs);
+        }
+
+        [Fact]
+        public void CategoryAndTagFiltersReturnOnlyTheirBlogs()
+        {
+            long category = Insert("Categories", "Filtered category");
+            long tag = Insert("Tags", "Filtered tag");
+            long tagged = AddBlog("Tagged blog", Insert("Categories", "Other category"), true);
+            Site.Sql("INSERT INTO BlogTags (BlogId, TagId) VALUES (@p0, @p1)", tagged, tag);
+            AddBlog("Category blog", category, true);
+
+            string byCategory = Site.Get("/Home/BlogList?categoryId=" + category);
+            Assert.Contains("Category blog", byCategory);
+            Assert.DoesNotContain("Tagged blog", byCategory);
+            string byTag = Site.Get("/Home/BlogList?tagId=" + tag);
+            Assert.Contains("Tagged blog", byTag);
+            Assert.DoesNotContain("Category blog", byTag);
+        }
+
+        [Fact]
+        public void PostedCommentAndReplyComeBackAndRaiseTheCount()
+        {
+            string blog = AddBlog("Commented blog", Insert("Categories", "Comment category"), true).ToString();
+            Site.Post(Site.NewClient(), "/Home/BlogComments", "name=First+writer&message=First+comment&blogId=" + blog);
+            string comment = Site.Sql("SELECT CommentId FROM Comments WHERE BlogId = @p0", blog).ToString();
+            HttpResponseMessage response = Site.Post(Site.NewClient(), "/Home/BlogComments", "name=Second+writer&message=A+reply&blogId=" + blog + "&commentId=" + comment);
+            Assert.Matches("(?s)First comment.*<blockquote><b>Second writer</b>: A reply", response.Content.ReadAsStringAsync().Result);
+            Assert.Equal("2", Site.Get("/Home/CommentCounts?blogId=" + blog));
+        }
+
+        [Fact]
+        public void ContactFormStoresTheMessage()
+        {
+            HttpResponseMessage response = Site.Post(Site.NewClient(), "/Home/Contact", "nameSurname=Contact+writer&email=writer@example.com&subject=Offer&message=Contact+text");
+            Assert.Contains("Mesajınız alındı", response.Content.ReadAsStringAsync().Result);
+            Assert.Equal(1L, Site.Sql("SELECT COUNT(*) FROM ContactMessages WHERE NameSurname = 'Contact writer' AND Email = 'writer@example.com' AND Subject = 'Offer' AND Message = 'Contact text' AND IsRead = 0 AND RegisterDate IS NOT NULL"));
+        }
+
+        [Fact]
+        public void PlainAndDetailsPagesRender()
+        {
+            foreach (string path in new[] { "/Home/About", "/Home/Service", "/Home/Team", "/Home/Contact" })
+            {
+                Site.Get(path);
+            }
+            long portfolio = AddPortfolio("Detailed portfolio", Insert("PortfolioCategories", "Detailed portfolio category"), true);
+            Site.Sql("INSERT INTO PortfolioDetailImages (PortfolioId, ImageURL, IsActive) VALUES (@p0, '/detail.png', 1)", portfolio);
+            string portfolioPage = Site.Get("/Home/PortfolioDetails/" + portfolio);
+            Assert.Contains("Subtitle of Detailed portfolio", portfolioPage);
+            Assert.Contains("/detail.png", portfolioPage);
+
+            long blog = AddBlog("Detailed blog", Insert("Categories", "Detailed blog category"), true);
+            Site.Sql("INSERT INTO BlogTags (BlogId, TagId) VALUES (@p0, @p1)", blog, Insert("Tags", "Detailed tag"));
+            string blogPage = Site.Get("/Home/BlogDetails/" + blog);
+            Assert.Contains("Text of Detailed blog", blogPage);
+            Assert.Contains("Etiketler: Detailed tag", blogPage);
         }
     }
 }

@@ -153,6 +153,9 @@ namespace FiveSessionWebMvcApp.Controllers
         [HttpPost]
         public ActionResult Contact(string nameSurname, string email, string subject, string message)
         {
+           db.ContactMessages.Add(new ContactMessages { NameSurname = nameSurname, Email = email, Subject = subject, Message = message, RegisterDate = DateTime.Now, IsRead = false });
+           db.SaveChanges();
+           ViewData["Message"] = "Mesajınız alındı, teşekkür ederiz.";
            return View();
         }
 
