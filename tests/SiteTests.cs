@@ -166,4 +166,37 @@ namespace FiveSessionWebMvcApp.Tests
             Assert.Contains("Etiketler: Detailed tag", blogPage);
         }
     }
+
+    public class ManagementPanelTests
+    {
+        [Fact]
+        public void ContactMessagesNeedSignIn()
+        {
+            HttpResponseMessage response = Site.NewClient().GetAsync("/ManagementPanel/ContactMessages").Result;
+            Assert.Equal("/ManagementPanel/Accounts/Login", response.Headers.Location.OriginalString);
+        }
+
+        [Fact]
+        public void WrongPasswordAndEmptyFieldsStayOnTheForm()
+        {
+            Site.Sql("INSERT INTO Users (RoleId, Email, Password) VALUES (1, 'wrong@example.com', 'right')");
+            foreach (string form in new[] { "email=wrong@example.com&password=wrong", "email=&password=" })
+            {
+                HttpResponseMessage response = Site.Post(Site.NewClient(), "/ManagementPanel/Accounts/Login", form);
+                Assert.Contains("hatalı", response.Content.ReadAsStringAsync().Result);
+            }
+        }
+
+        [Fact]
+        public void RightPairListsTheMessagesNewestFirst()
+        {
+            Site.Sql("INSERT INTO Users (RoleId, Email, Password) VALUES (1, 'admin@example.com', 'secret')");
+            Site.Sql("INSERT INTO ContactMessages (Message, RegisterDate) VALUES ('Older message', @p0), ('Newer message', @p1)", DateTime.Now.AddDays(-1), DateTime.Now);
+            HttpClient client = Site.NewClient();
+            HttpResponseMessage response = Site.Post(client, "/ManagementPanel/Accounts/Login", "email=admin@example.com&password=secret");
+            Assert.Equal("/ManagementPanel/ContactMessages", response.Headers.Location.OriginalString);
+            string list = client.GetAsync("/ManagementPanel/ContactMessages").Result.Content.ReadAsStringAsync().Result;
+            Assert.Matches("(?s)Newer message.*Older message", list);
+        }
+    }
 }
