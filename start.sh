@@ -15,6 +15,6 @@ fastcgi=$!
 nginx -c "$run/nginx.conf" &
 nginx=$!
 trap 'kill $fastcgi $nginx 2>/dev/null; rm -rf "$run"' EXIT
-trap exit INT TERM
+trap "exit 0" INT TERM
 echo "Serving $app at http://127.0.0.1:$port/"
 wait $nginx
