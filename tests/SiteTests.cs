@@ -117,7 +117,7 @@ namespace FiveSessionWebMvcApp.Tests
             long tag = Insert("Tags", "Filtered tag");
             long tagged = AddBlog("Tagged blog", Insert("Categories", "Other category"), true);
             Site.Sql("INSERT INTO BlogTags (BlogId, TagId) VALUES (@p0, @p1)", tagged, tag);
-            AddBlog("Category blog", category, true);
+            Site.Sql("INSERT INTO BlogTags (BlogId, TagId) VALUES (@p0, @p1)", AddBlog("Category blog", category, true), Insert("Tags", "Other tag"));
 
             string byCategory = Site.Get("/Home/BlogList?categoryId=" + category);
             Assert.Contains("Category blog", byCategory);
