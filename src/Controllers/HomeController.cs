@@ -35,12 +35,12 @@ namespace FiveSessionWebMvcApp.Controllers
         }
 		public ActionResult Portfolio()
 		{
-            PorfolioViewModel porfolioViewModel = new PorfolioViewModel();
-            porfolioViewModel.PortfolioCategories = db.PortfolioCategories.Where(p=>p.IsActive==true).ToList();
+            PortfolioViewModel portfolioViewModel = new PortfolioViewModel();
+            portfolioViewModel.PortfolioCategories = db.PortfolioCategories.Where(p=>p.IsActive==true).ToList();
             // A portfolio is shown only if its details row exists and is active. The portfolio
             // itself has no flag.
-            porfolioViewModel.Portfolios = db.Portfolios.Where(p=>p.PortfolioDetails.IsActive==true).ToList();
-			return View(porfolioViewModel);
+            portfolioViewModel.Portfolios = db.Portfolios.Where(p=>p.PortfolioDetails.IsActive==true).ToList();
+			return View(portfolioViewModel);
 		}
         /// <summary>
         /// The route id maps to this parameter. A URL without an id cannot bind a non-nullable int.

@@ -6,7 +6,7 @@ namespace FiveSessionWebMvcApp.Models.ViewModels
     /// <summary>
     /// Categories build the filter; Portfolios holds the items with active details.
     /// </summary>
-    public class PorfolioViewModel
+    public class PortfolioViewModel
     {
         public List<PortfolioCategories> PortfolioCategories { get; set; }
         public List<Portfolios> Portfolios { get; set; }
